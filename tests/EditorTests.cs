@@ -71,6 +71,10 @@ namespace KMotionCNCScreenEditor.Tests
         [Fact]
         public void MoveDownInsertsNewParentFileKeepingOffsets()
         {
+            // the screen file node has no parent: nothing is written
+            Click(Dialog(Node()), "MoveDown_Click");
+            Assert.False(File.Exists(PathOf("New.scr")));
+
             EnterOffset dlg = Dialog(Node(0));
             dlg.ParentNameTextBox.Text = "New.scr";
             Click(dlg, "MoveDown_Click");
@@ -96,6 +100,12 @@ namespace KMotionCNCScreenEditor.Tests
         [Fact]
         public void CopyRenameCopiesFileAndSwitchesReferences()
         {
+            // a copy onto the node's own name changes nothing
+            EnterOffset own = Dialog(Node(0, 0));
+            own.NewNodeTextBox.Text = "c.scr";
+            Click(own, "CopyRename_Click");
+            Assert.Equal(new[] { "Button:Go", "SScript:c.scr,X:1,Y:2", "SScript:b.scr" }, Read("a.scr"));
+
             EnterOffset dlg = Dialog(Node(0));
             dlg.NewNodeTextBox.Text = "Copy.scr";
             Click(dlg, "CopyRename_Click");

@@ -52,6 +52,16 @@ namespace KMotionCNCScreenEditor
             TreeNode newParent = new TreeNode();
             TreeNode movedNode = Form.ScreenTree.SelectedNode;
             TreeNode movedNodeParent = movedNode.Parent;
+            // The screen file node has no parent to move down from.
+            if (movedNodeParent == null)
+                return;
+            // An existing file is not overwritten by the new parent.
+            string NewParentFile = Form.Utility.AddPathIfUnspecified(ParentNameTextBox.Text, Form.Utility.ScreenFile);
+            if (System.IO.File.Exists(NewParentFile))
+            {
+                MessageBox.Show("File \r\r" + NewParentFile + "\r\rAlready Exists", "KMotionCNC Screen Editor");
+                return;
+            }
             // move down the hierarchy and insert a new parent
 
             for (int i = 0; i < movedNodeParent.Nodes.Count; i++)            {
@@ -87,7 +97,7 @@ namespace KMotionCNCScreenEditor
                     if (idx < 0)
                         ParentFile =  Form.Utility.ScreenFile;
                     else
-                        ParentFile = Form.SubScriptsOffsets[idx].File;
+                        ParentFile = Form.Utility.AddPathIfUnspecified(Form.SubScriptsOffsets[idx].File, Form.Utility.ScreenFile);
 
                     //find node that references Movednode in the Parent
                     string node  = newParent.Text;
@@ -212,10 +222,9 @@ namespace KMotionCNCScreenEditor
                         // Step back so the line that shifted into this slot is still checked.
                         // Every matching reference is removed, not just the first.
                         idx--;
+                        File.WriteAllLines(FileToProcessFullPath, fl);
                     }
                 } 
-
-                File.WriteAllLines(FileToProcess, fl);
             }
         }
 
@@ -241,6 +250,9 @@ namespace KMotionCNCScreenEditor
                 OldFile = Form.Utility.AddPathIfUnspecified( Form.SubScriptsOffsets[idx].File, Form.Utility.ScreenFile);
             }
             NewFile =Form.Utility.AddPathIfUnspecified(NewNodeTextBox.Text, Form.Utility.ScreenFile);
+            // A copy onto its own name would delete the file first; there is nothing to do.
+            if (NewFile == OldFile)
+                return;
             // The existing file is deleted first because File.Copy without overwrite fails when
             // the target exists. Answering No aborts before anything changes.
             if (File.Exists(NewFile) )
@@ -297,10 +309,9 @@ namespace KMotionCNCScreenEditor
                                 offsets = "," + line.Substring(t, line.Length - t);
                             // modify the line
                             fl[idx] = "SScript:"+NewNameRelativePath + offsets;
+                            File.WriteAllLines(FileToProcessFullPath, fl);
                         }
                     }
-
-                    File.WriteAllLines(FileToProcess, fl);
                 }
             }
         }
