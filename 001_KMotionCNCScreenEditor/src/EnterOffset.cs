@@ -143,7 +143,7 @@ namespace KMotionCNCScreenEditor
                     System.IO.File.WriteAllLines(ParentFile, parentFileLines);
 
                     // create the new file with a reference to moved file and subscript offsets
-                    System.IO.File.WriteAllLines(Form.Utility.AddPathIfUnspecified(node, Form.Utility.ScreenFile), newFileLines);
+                    System.IO.File.WriteAllLines(NewParentFile, newFileLines);
 
                     // The tree is rebuilt from the rewritten files rather than from the in-memory
                     // node changes above.
