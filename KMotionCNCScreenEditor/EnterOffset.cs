@@ -30,12 +30,14 @@ namespace KMotionCNCScreenEditor
             bool X= int.TryParse(SubOffX.Text, out Xoffset);
             int Yoffset;
             bool Y= int.TryParse(SubOffY.Text, out Yoffset);
-            if (!X)            {
+            if (!X)
+            {
                 MessageBox.Show("Invalid X Offset", "KMotionCNC Screen Editor");
                 return;
             }
 
-            if (!Y)            {
+            if (!Y)
+            {
                 MessageBox.Show("Invalid Y Offset", "KMotionCNC Screen Editor");
                 return;
             }
@@ -64,11 +66,11 @@ namespace KMotionCNCScreenEditor
             }
             // move down the hierarchy and insert a new parent
 
-            for (int i = 0; i < movedNodeParent.Nodes.Count; i++)            {
-
+            for (int i = 0; i < movedNodeParent.Nodes.Count; i++)
+            {
                 // Nodes are matched by reference, not by text.
-                if (movedNodeParent.Nodes[i] == movedNode)                {
-
+                if (movedNodeParent.Nodes[i] == movedNode)
+                {
                     // new parent for movedNode file
 
                     newParent.Text = ParentNameTextBox.Text;
@@ -100,13 +102,12 @@ namespace KMotionCNCScreenEditor
                         ParentFile = Form.Utility.AddPathIfUnspecified(Form.SubScriptsOffsets[idx].File, Form.Utility.ScreenFile);
 
                     //find node that references Movednode in the Parent
-                    string node  = newParent.Text;
                     // Replace it with a reference to the new node
                     var parentFileLines =Form.ReadAllLinesSafe(ParentFile);
                     var newFileLines = new List<string>();
-                    for (idx = 0; idx < parentFileLines .Count; idx++)
+                    for (idx = 0; idx < parentFileLines.Count; idx++)
                     {
-                        string line = parentFileLines [idx];
+                        string line = parentFileLines[idx];
                         if(line.IndexOf("SScript:")==0)
                         {
                             string str="";
@@ -118,7 +119,7 @@ namespace KMotionCNCScreenEditor
                             string parentRelativeFilePath = Form.Utility.SimplifySubScriptPath(File, Form.Utility.ScreenFile);
                             if (str == parentRelativeFilePath)
                             {
-                                string newParentText = Form.Utility.SimplifySubScriptPath(node, Form.Utility.ScreenFile);
+                                string newParentText = Form.Utility.SimplifySubScriptPath(newParent.Text, Form.Utility.ScreenFile);
                                 // Any X/Y suffix on the old line is dropped, so the new parent is
                                 // placed with zero offset and the moved file keeps its offsets one
                                 // level down.
