@@ -113,7 +113,7 @@ namespace KMotionCNCScreenEditor
             this.ScreenScriptFileSetButton.TabIndex = 20;
             this.ScreenScriptFileSetButton.Text = "Set Offset";
             this.ScreenScriptFileSetButton.UseVisualStyleBackColor = true;
-            this.ScreenScriptFileSetButton.Click += new System.EventHandler(this.EnterOffsetSetC_Click);
+            this.ScreenScriptFileSetButton.Click += new System.EventHandler(this.EnterOffsetSet_Click);
             // 
             // SubOffY
             // 

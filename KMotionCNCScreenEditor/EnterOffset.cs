@@ -23,7 +23,7 @@ namespace KMotionCNCScreenEditor
         /// This handler only validates the offsets. The parsed values are discarded, so they have
         /// to be read back from SubOffX and SubOffY after an OK result.
         /// </summary>
-        private void EnterOffsetSetC_Click(object sender , EventArgs e)
+        private void EnterOffsetSet_Click(object sender , EventArgs e)
         {
             // Validate
             int Xoffset;

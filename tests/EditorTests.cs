@@ -121,7 +121,7 @@ namespace KMotionCNCScreenEditor.Tests
             EnterOffset dlg = Dialog(Node(0, 0));
             dlg.SubOffX.Text = "10";
             dlg.SubOffY.Text = "-5";
-            Click(dlg, "EnterOffsetSetC_Click");
+            Click(dlg, "EnterOffsetSet_Click");
             Assert.Equal(DialogResult.OK, dlg.DialogResult);
 
             Editor.SetSubScriptOffset(Editor.FindSubScriptByNode(Node(0, 0)), int.Parse(dlg.SubOffX.Text), int.Parse(dlg.SubOffY.Text));
