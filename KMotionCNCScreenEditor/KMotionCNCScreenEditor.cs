@@ -100,12 +100,10 @@ namespace KMotionCNCScreenEditor
                 SetSubScriptOffset(idx, int.Parse(Dlg.SubOffX.Text), int.Parse(Dlg.SubOffY.Text));
         }
 
-        // store the offsets and rewrite the SScript: line the node was read from in its parent's file
+        // rewrite the SScript: line the node was read from in its parent's file, then read the tree again
         public void SetSubScriptOffset(int idx, int X, int Y)
         {
             SubScriptXY xy = SubScriptsOffsets[idx];
-            xy.X = X;
-            xy.Y = Y;
             int ParentIdx = FindSubScriptByNode(xy.Node.Parent);
             string ParentFile = ParentIdx < 0 ? Utility.ScreenFile : SubScriptsOffsets[ParentIdx].File;
             List<string> Lines = ReadAllLinesSafe(ParentFile);
